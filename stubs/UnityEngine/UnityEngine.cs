@@ -2,6 +2,7 @@
 // plus what a host needs to drive them. Nothing is rendered; GUI lists what it drew.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using N = System.Numerics;
@@ -29,9 +30,9 @@ namespace UnityEngine
 			if (la == 0 || lb == 0)
 				return new Vector3(N.Vector3.Lerp(a.v, b.v, t));
 			var n = N.Vector3.Cross(a.v, b.v);
+			float turn = MathF.Atan2(n.Length(), N.Vector3.Dot(a.v, b.v)) * t;
 			if (n.Length() < 1e-6f * la * lb)
 				n = N.Vector3.Cross(a.v, Math.Abs(a.x) < la / 2 ? N.Vector3.UnitX : N.Vector3.UnitY);
-			float turn = MathF.Acos(Math.Clamp(N.Vector3.Dot(a.v, b.v) / (la * lb), -1, 1)) * t;
 			var d = N.Vector3.Transform(a.v / la, N.Quaternion.CreateFromAxisAngle(N.Vector3.Normalize(n), turn));
 			return new Vector3(d * (la + (lb - la) * t));
 		}
@@ -44,7 +45,7 @@ namespace UnityEngine
 		public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
 		public static Quaternion Euler(Vector3 e) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(e.y * rad, e.x * rad, e.z * rad) };
 		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) => new Quaternion { q = N.Quaternion.Lerp(a.q, b.q, Math.Clamp(t, 0, 1)) };
-		public override string ToString() => FormattableString.Invariant($"({q.X:F3}, {q.Y:F3}, {q.Z:F3}, {q.W:F3})");
+		public override string ToString() => "(" + string.Join(", ", new[] { q.X, q.Y, q.Z, q.W }.Select(f => (MathF.Round(f, 3) + 0).ToString("F3", CultureInfo.InvariantCulture))) + ")";
 	}
 
 	public struct Matrix4x4

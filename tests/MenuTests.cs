@@ -6,9 +6,13 @@ using Xunit;
 
 public class MenuTests
 {
+	string first;
+
 	public MenuTests()
 	{
 		Host.Build();
+		PlayerPrefs.SetInt("Player Score", 7);
+		first = Host.Show(1);
 	}
 
 	[Fact]
@@ -21,23 +25,19 @@ public class MenuTests
 	[Fact]
 	public void StartResetsTimeScorePanels()
 	{
-		PlayerPrefs.SetInt("Player Score", 7);
-		var s = Host.Show(1);
-		Assert.StartsWith("panels: MainMenu\ndrawn: \n", s);
-		Assert.Contains("time: 1, Player Score: 0\n", s);
+		Assert.StartsWith("panels: MainMenu\ndrawn: \n", first);
+		Assert.Contains("time: 1, Player Score: 0\n", first);
 	}
 
 	[Fact]
 	public void PlayShowsLobby()
 	{
-		Host.Show(1);
 		Assert.StartsWith("panels: Lobby\n", Host.Do("play"));
 	}
 
 	[Fact]
 	public void HelpDrawsAndCloses()
 	{
-		Host.Show(1);
 		Assert.Contains("drawn: helpscr\n", Host.Do("help"));
 		Host.Do("tap 1100 40");
 		Assert.StartsWith("panels: MainMenu\ndrawn: \n", Host.Show(1));
@@ -46,14 +46,12 @@ public class MenuTests
 	[Fact]
 	public void RateOpensStorePage()
 	{
-		Host.Show(1);
 		Assert.Contains("opened https://play.google.com/store/apps/details?id=", Host.Do("rate"));
 	}
 
 	[Fact]
 	public void ExitNoTurnsCameraYesQuits()
 	{
-		Host.Show(1);
 		Assert.Contains("drawn: Are you sure,you want to Exit.\n", Host.Do("exit"));
 		var s = Host.Do("tap 800 450");
 		Assert.StartsWith("panels: MainMenu\n", s);
@@ -72,11 +70,11 @@ public class MenuTests
 	[Fact]
 	public void MoreAppsOpensEachAppAndScales()
 	{
-		Host.Show(1);
 		Assert.Equal(5, Host.Do("moreapps").Split('\n')[1].Split(" | ").Length);
-		var pages = new[] { 150, 290, 410, 550 }.Select(y => Opened("tap 500 " + y)).ToList();
+		var rows = new[] { 150, 290, 410, 550 };
+		var pages = rows.Select(y => Opened("tap 500 " + y)).ToList();
 		Assert.Equal(4, pages.Distinct().Count());
-		Assert.Equal(pages, new[] { 150, 290, 410, 550 }.Select(y => Opened("tap 1050 " + y)));
+		Assert.Equal(pages, rows.Select(y => Opened("tap 1050 " + y)));
 		Host.Do("screen 1920 1080");
 		Assert.Null(Opened("tap 1010 140"));
 		Assert.Null(Opened("tap 1745 200"));
@@ -87,7 +85,6 @@ public class MenuTests
 	[Fact]
 	public void TapThatMissesChangesNothing()
 	{
-		Host.Show(1);
 		Host.Do("help");
 		Host.Do("exit");
 		Assert.Equal(Host.Show(1), Host.Do("tap 1270 710"));

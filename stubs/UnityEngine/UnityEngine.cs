@@ -41,7 +41,7 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		internal N.Quaternion q;
-		const float rad = MathF.PI / 180;
+		internal const float rad = MathF.PI / 180;
 		public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
 		public static Quaternion Euler(Vector3 e) => new Quaternion { q = N.Quaternion.CreateFromYawPitchRoll(e.y * rad, e.x * rad, e.z * rad) };
 		public static Quaternion Lerp(Quaternion a, Quaternion b, float t) => new Quaternion { q = N.Quaternion.Lerp(a.q, b.q, Math.Clamp(t, 0, 1)) };
@@ -112,7 +112,7 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Quaternion rotation = Quaternion.identity;
-		public void Rotate(Vector3 axis, float angle) { rotation.q *= N.Quaternion.CreateFromAxisAngle(N.Vector3.Normalize(axis.v), angle * MathF.PI / 180); }
+		public void Rotate(Vector3 axis, float angle) { rotation.q *= N.Quaternion.CreateFromAxisAngle(N.Vector3.Normalize(axis.v), angle * Quaternion.rad); }
 	}
 
 	public static class Time

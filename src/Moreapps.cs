@@ -125,9 +125,9 @@ public class Moreapps : MonoBehaviour {
 
 		////////////////////////////////NAME/////////////////
 
-        GUI.Label(new Rect(App1Position.x + 150f, App1Position.y + 25f, App1Dimension.x, App1Dimension.x), "Highway Traffic Racer", App1Name);
-        GUI.Label(new Rect(App2Position.x + 150f, App2Position.y + 25f, App2Dimension.x, App2Dimension.x), "Sniper 3D Killer:Zombie Hunter", App2Name);
-        GUI.Label(new Rect(App3Position.x + 150f, App3Position.y + 25f, App3Dimension.x, App3Dimension.x), "Extreme Stunt Trail Bike", App3Name);
-        GUI.Label(new Rect(App4Position.x + 150f, App4Position.y + 25f, App4Dimension.x, App4Dimension.x), "Zombie Shooter: Sniper 3D", App4Name);
+        GUI.Label(new Rect(App1Position.x + 150f, App1Position.y + 25f, App1Dimension.x, App1Dimension.y), "Highway Traffic Racer", App1Name);
+        GUI.Label(new Rect(App2Position.x + 150f, App2Position.y + 25f, App2Dimension.x, App2Dimension.y), "Sniper 3D Killer:Zombie Hunter", App2Name);
+        GUI.Label(new Rect(App3Position.x + 150f, App3Position.y + 25f, App3Dimension.x, App3Dimension.y), "Extreme Stunt Trail Bike", App3Name);
+        GUI.Label(new Rect(App4Position.x + 150f, App4Position.y + 25f, App4Dimension.x, App4Dimension.y), "Zombie Shooter: Sniper 3D", App4Name);
     }
 }
